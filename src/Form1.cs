@@ -249,7 +249,7 @@ namespace DuplicateFileFinder
             string sFileName = dataGridViewDuplicate.Rows[nIndex].Cells["FileName"].Value.ToString();
             string sFilePath = dataGridViewDuplicate.Rows[nIndex].Cells["FilePath"].Value.ToString();
             // The grid keeps no full path, so it is rebuilt from the two display cells.
-            string sFullPath = sFilePath + "\\" + sFileName;
+            string sFullPath = Path.Combine(sFilePath, sFileName);
             if (!File.Exists(sFullPath))
             {
                 return;
@@ -284,7 +284,7 @@ namespace DuplicateFileFinder
         {
             string sFileName = dataGridViewDuplicate.Rows[nIndex].Cells["FileName"].Value.ToString();
             string sFilePath = dataGridViewDuplicate.Rows[nIndex].Cells["FilePath"].Value.ToString();
-            string sFullPath = sFilePath + "\\" + sFileName;
+            string sFullPath = Path.Combine(sFilePath, sFileName);
             if (!File.Exists(sFullPath))
             {
                 return;
