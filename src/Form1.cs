@@ -19,7 +19,8 @@ namespace DuplicateFileFinder
         private ComputerHash cComputerHash;
         private String gsFileType;
         /// <summary>
-        /// Maps a CRC32 string to every matching path, in the order found. It is cleared at the
+        /// Maps a CRC32 string to every path of the same content, in the order found; other content
+        /// with the same CRC32 goes under "CRC32/2" and so on. It is cleared at the
         /// start of each search, so results never mix runs.
         /// </summary>
         private Dictionary<string, List<string>> gDic;
@@ -106,6 +107,9 @@ namespace DuplicateFileFinder
             else
             {
                 btnFind.Text = "开始搜索";
+                // Stays disabled until the cancelled scan unwinds and FindDuplicateFileComplete
+                // enables it again.
+                btnFind.Enabled = false;
                 bStartFind = false;
                 toolStripStatusLabel1.Text = "您取消了搜索任务！";
             }
@@ -152,16 +156,23 @@ namespace DuplicateFileFinder
                         if (gsFileType == "*.*" || gsFileType.CompareTo(sFileType) == 0)
                         {
                             sHash = cComputerHash.GetCRC32String(sFilePath);
-                            //当Key = sHash的值尚未添加到Dictionary，则重建一个List泛型类，添加该key与value，否则将当前值加到List泛型类的下一个位置
-                            if (!gDic.ContainsKey(sHash))
+                            // Files that share a checksum but differ in content are keyed apart,
+                            // as "checksum/2", "checksum/3" and so on.
+                            string sKey = sHash;
+                            for (int n = 2; gDic.ContainsKey(sKey) && !IsSameContent(gDic[sKey][0], sFilePath); n++)
+                            {
+                                sKey = sHash + "/" + n;
+                            }
+                            //当Key = sKey的值尚未添加到Dictionary，则重建一个List泛型类，添加该key与value，否则将当前值加到List泛型类的下一个位置
+                            if (!gDic.ContainsKey(sKey))
                             {
                                 List<string> lListFileNames = new List<string>();
                                 lListFileNames.Add(sFilePath);
-                                gDic.Add(sHash, lListFileNames);
+                                gDic.Add(sKey, lListFileNames);
                             }
                             else
                             {
-                                gListSameFiles = gDic[sHash];
+                                gListSameFiles = gDic[sKey];
                                 gListSameFiles.Add(sFilePath);
                             }
                         }
@@ -184,8 +195,30 @@ namespace DuplicateFileFinder
             return 0;
         }
 
+        private static bool IsSameContent(string sFilePath1, string sFilePath2)
+        {
+            using (FileStream fileStream1 = File.OpenRead(sFilePath1))
+            using (FileStream fileStream2 = File.OpenRead(sFilePath2))
+            {
+                if (fileStream1.Length != fileStream2.Length)
+                {
+                    return false;
+                }
+                int nByte;
+                do
+                {
+                    nByte = fileStream1.ReadByte();
+                    if (nByte != fileStream2.ReadByte())
+                    {
+                        return false;
+                    }
+                } while (nByte != -1);
+                return true;
+            }
+        }
+
         /// <summary>
-        /// Lists only checksums shared by two or more files. Background colour alternates per
+        /// Lists only contents shared by two or more files. Background colour alternates per
         /// group, not per row.
         /// </summary>
         private void FindDuplicateFileComplete()
@@ -233,7 +266,7 @@ namespace DuplicateFileFinder
                         fileInfo = new FileInfo(sFileName);
                         dataGridViewRow.Cells["FileSize"].Value = fileInfo.Length;
                         dataGridViewRow.Cells["ModifyTime"].Value = fileInfo.LastWriteTime;
-                        dataGridViewRow.Cells["CRC"].Value = de.Key;
+                        dataGridViewRow.Cells["CRC"].Value = de.Key.Split('/')[0];
                     }
                     bColorRow = !bColorRow;//加完一组后换一次标志
                 }
@@ -255,7 +288,7 @@ namespace DuplicateFileFinder
                 return;
             }
             ProcessStartInfo startInfo = new ProcessStartInfo("Explorer.exe");
-            startInfo.Arguments = sFullPath;
+            startInfo.Arguments = "\"" + sFullPath + "\"";
             // Explorer given a file path opens it with its associated program.
             Process.Start(startInfo);
         }
@@ -291,7 +324,7 @@ namespace DuplicateFileFinder
             }
             ProcessStartInfo startInfo = new ProcessStartInfo("Explorer.exe");
             // "/select," makes Explorer open the containing folder with this file highlighted.
-            startInfo.Arguments = " /select," + sFullPath;
+            startInfo.Arguments = " /select,\"" + sFullPath + "\"";
             Process.Start(startInfo);
         }
 
@@ -423,7 +456,7 @@ namespace DuplicateFileFinder
 
             ProcessStartInfo Info = new ProcessStartInfo();
             Info.FileName = strFilePath;
-            Info.Arguments = "电脑自动关机软件:AutoShutdown";
+            Info.Arguments = "查找重复文件软件:DuplicateFileFinder";
             Info.WindowStyle = ProcessWindowStyle.Minimized;
             Info.WorkingDirectory = strCurPath;
             try
@@ -442,15 +475,15 @@ namespace DuplicateFileFinder
         {
             //filename="update.exe"这样传入
             string sNewFileName = sFileName + ".new";
-            if (!File.Exists(sNewFileName))
-            {
-                return;
-            }
-            bool bExist = File.Exists(sFileName);
-
             string sCurPath = Application.StartupPath;
             string sFullFileName = sCurPath + "\\" + sFileName;
             string sFullNewFileName = sCurPath + "\\" + sNewFileName;
+            if (!File.Exists(sFullNewFileName))
+            {
+                return;
+            }
+            bool bExist = File.Exists(sFullFileName);
+
             FileInfo tmpFileInfo;
             if (!bExist)
             {//如果目标文件xxx.exe不存在，则直接移动。

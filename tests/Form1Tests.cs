@@ -95,13 +95,19 @@ namespace DuplicateFileFinder.Tests
         [Fact]
         public void SearchListsEachSharedChecksumAsOneGroup()
         {
+            // "plumless" and "buckeroo" differ but share the CRC-32 4DDB0C25.
+            Write(@"one/p.txt", "plumless");
+            Write(@"two/p.txt", "plumless");
+            Write(@"two/b.txt", "buckeroo");
             Search(root);
 
             var rows = Grid.Rows.Cast<DataGridViewRow>().ToList();
-            Assert.Equal(6, rows.Count);
+            Assert.Equal(8, rows.Count);
             Assert.DoesNotContain(rows, row => Cell(row, "FileName") == "unique.txt");
+            Assert.Equal(new[] { "p.txt", "p.txt" },
+                rows.Where(row => Cell(row, "CRC") == "4DDB0C25").Select(row => Cell(row, "FileName")));
             var groups = rows.GroupBy(row => Cell(row, "xuhao").Split('-')[0]).ToList();
-            Assert.Equal(new[] { "1", "2" }, groups.Select(group => group.Key));
+            Assert.Equal(new[] { "1", "2", "3" }, groups.Select(group => group.Key));
             foreach (var group in groups)
             {
                 Assert.Single(group.Select(row => Cell(row, "CRC")).Distinct());
@@ -207,8 +213,10 @@ namespace DuplicateFileFinder.Tests
             Environment.SetEnvironmentVariable("STUBS_LOG", log);
             try
             {
+                Write(@"with space/d.txt", "delta");
+                Write(@"with space/e.txt", "delta");
                 Search(root);
-                DataGridViewRow row = Grid.Rows[1];
+                DataGridViewRow row = Grid.Rows.Cast<DataGridViewRow>().Single(r => Cell(r, "FileName") == "d.txt");
                 Grid.CurrentCell = row.Cells["FileName"];
 
                 Find<Button>("btnOpenSelectedFile").PerformClick();
