@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using System.ComponentModel;
 using System.Drawing;
 using System.IO;
-using System.Security.Cryptography;
 using System.Windows.Forms;
 using System.Diagnostics;
 
@@ -24,7 +23,6 @@ namespace DuplicateFileFinder
         /// start of each search, so results never mix runs.
         /// </summary>
         private Dictionary<string, List<string>> gDic;
-        private List<String> gListSameFiles;
 
         public Form1()
         {
@@ -172,8 +170,7 @@ namespace DuplicateFileFinder
                             }
                             else
                             {
-                                gListSameFiles = gDic[sKey];
-                                gListSameFiles.Add(sFilePath);
+                                gDic[sKey].Add(sFilePath);
                             }
                         }
                         #endregion
