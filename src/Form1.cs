@@ -387,12 +387,12 @@ namespace DuplicateFileFinder
                 {
                     String strFilePath = dataGridViewRow.Cells["FilePath"].Value.ToString();
                     String strFileName = dataGridViewRow.Cells["FileName"].Value.ToString();
-                    String strFileName1 = strFilePath + "\\" + strFileName;
-                    if (File.Exists(strFileName1))
+                    String strFullFileName = strFilePath + "\\" + strFileName;
+                    if (File.Exists(strFullFileName))
                     {
                         try
                         {
-                            File.Delete(strFileName1);
+                            File.Delete(strFullFileName);
                             // Hiding instead of removing keeps row indexes and the cached
                             // nRowCount valid for the rest of the loop. A file that fails to
                             // delete stays visible.
@@ -422,9 +422,9 @@ namespace DuplicateFileFinder
 
         private void 帮助HToolStripMenuItem_Click(object sender, EventArgs e)
         {
-            var frm3 =new About();
-            frm3.Owner = this;
-            frm3.Show();
+            var frmAbout =new About();
+            frmAbout.Owner = this;
+            frmAbout.Show();
         }
 
         //窗体关闭事件要求判断是否需要升级，考虑到触发率过高，使用随机数作为筛选
